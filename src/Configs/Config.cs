@@ -5,7 +5,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 using System.Collections.Generic;
 using System.ComponentModel;
 
-namespace Configs
+namespace MelmeRia.Configs
 {
     class Constants
     {
@@ -51,6 +51,7 @@ namespace Configs
         private static double m_dMaxRangeDuctor;
         private static bool m_bLogActive;
         private static bool m_bConsoleActive;
+        private static bool m_bLogDataFile;
         private static string m_strLang;
         public static stIZAPISort SortIZAPI;
 
@@ -413,11 +414,26 @@ namespace Configs
         {
             get
             {
-                return false;
+                return m_bConsoleActive;
             }
             set
             {
                 m_bConsoleActive = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets whether job data is logged
+        /// </summary>
+        public static bool LogDataFile
+        {
+            get
+            {
+                return m_bLogDataFile;
+            }
+            set
+            {
+                m_bLogDataFile = value;
             }
         }
 

@@ -816,7 +816,14 @@ namespace MelmeRia.Classes
                     for (int i = 0; i < backcolors.ChildNodes.Count; i++)
                     {
                         IZUnit unit = new IZUnit();
-                        unit.ID = (i + 1);
+                        if (frontcolors != null)
+                        {
+                            unit.ID = frontcolors.ChildNodes.Count + i + 1;
+                        }
+                        else
+                        {
+                            unit.ID = (i + 1);
+                        }
 
                         unit.Front = false;
                         unit.Name = backcolors.ChildNodes[i].Attributes["Separation"] == null ? "" : backcolors.ChildNodes[i].Attributes["Separation"].InnerText;

@@ -8,7 +8,7 @@ namespace MelmeRia.Classes
 	/// <summary>
 	/// Klasa opisuje pojedynczy zestaw danych do reprezentowania na wykresie
 	/// </summary>
-	public class IZUnit
+	public partial class IZUnit
 	{
 		public int ID;
 		List<double> Keys = new List<double>();

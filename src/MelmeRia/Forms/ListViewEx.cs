@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace MelmeRia.Forms
+{
+    public class ListViewEx : ListView
+    {
+    }
+}
