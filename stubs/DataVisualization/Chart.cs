@@ -25,13 +25,14 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Chart()
         {
             ChartAreas = new ChartAreaCollection(this);
+            Series = new SeriesCollection(this);
             BackColor = Color.White;
             DoubleBuffered = true;
             ResizeRedraw = true;
         }
 
         public ChartAreaCollection ChartAreas { get; }
-        public SeriesCollection Series { get; } = new SeriesCollection();
+        public SeriesCollection Series { get; }
         public LegendCollection Legends { get; } = new LegendCollection();
 
         public void BeginInit() { }
@@ -200,7 +201,16 @@ namespace System.Windows.Forms.DataVisualization.Charting
             area = _area;
         }
 
-        public double Maximum { get; set; } = double.NaN;
+        private double maximum = double.NaN;
+
+        /// <summary>
+        /// A new maximum redraws the chart.
+        /// </summary>
+        public double Maximum
+        {
+            get { return maximum; }
+            set { maximum = value; area.chart?.Invalidate(); }
+        }
         public double Minimum { get; set; } = double.NaN;
         public double Interval { get; set; }
         public ChartDashStyle LineDashStyle { get; set; }
@@ -280,11 +290,14 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class Series
     {
+        internal Chart chart;
+
         public Series()
         {
+            Points = new DataPointCollection(this);
         }
 
-        public Series(string name)
+        public Series(string name) : this()
         {
             Name = name;
         }
@@ -305,7 +318,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public string LabelFormat { get; set; } = string.Empty;
         public ChartValueType XValueType { get; set; }
         public ChartValueType YValueType { get; set; }
-        public DataPointCollection Points { get; } = new DataPointCollection();
+        public DataPointCollection Points { get; }
 
         internal string FormatValue(double value)
         {
@@ -320,8 +333,18 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public double[] YValues { get; set; }
     }
 
+    /// <summary>
+    /// Points added, replaced or removed redraw the chart of their series.
+    /// </summary>
     public class DataPointCollection : Collection<DataPoint>
     {
+        private readonly Series series;
+
+        internal DataPointCollection(Series _series)
+        {
+            series = _series;
+        }
+
         /// <summary>
         /// Adds a column labelled with xValue; returns its index.
         /// </summary>
@@ -329,6 +352,30 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             Add(new DataPoint { AxisLabel = Convert.ToString(xValue), YValues = new double[] { yValue } });
             return Count - 1;
+        }
+
+        protected override void InsertItem(int index, DataPoint item)
+        {
+            base.InsertItem(index, item);
+            series.chart?.Invalidate();
+        }
+
+        protected override void SetItem(int index, DataPoint item)
+        {
+            base.SetItem(index, item);
+            series.chart?.Invalidate();
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            series.chart?.Invalidate();
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            series.chart?.Invalidate();
         }
     }
 
@@ -357,6 +404,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class SeriesCollection : Collection<Series>
     {
+        private readonly Chart chart;
+
+        internal SeriesCollection(Chart _chart)
+        {
+            chart = _chart;
+        }
+
         public Series this[string name]
         {
             get { return this.First(s => s.Name == name); }
@@ -367,6 +421,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
             Series series = new Series(name);
             Add(series);
             return series;
+        }
+
+        protected override void InsertItem(int index, Series item)
+        {
+            item.chart = chart;
+            base.InsertItem(index, item);
+            chart.Invalidate();
         }
     }
 

@@ -74,7 +74,7 @@ namespace MelmeRia.Forms
             this.panelTitle.Name = "panelTitle";
             this.panelTitle.Size = new System.Drawing.Size(1080, 85);
             this.panelTitle.TabIndex = 9;
-            this.panelTitle.Visible = false;
+            this.panelTitle.Visible = true;
             // 
             // panelClose
             // 
