@@ -104,7 +104,7 @@ namespace MelmeRia.Forms
                 // Once the separator row is in, every later unit moves down one row.
                 tablePanelUnits.Controls.Add(arControls[i].panelColor, 0, blankInserted?i+1:i);
                 tablePanelUnits.Controls.Add(arControls[i].chart, 1, blankInserted ? i + 1 : i);
-                tablePanelUnits.Controls.Add(arControls[i].panelDuctor, 3, blankInserted ? i + 1 : i);
+                tablePanelUnits.Controls.Add(arControls[i].panelDuctor, 2, blankInserted ? i + 1 : i);
             }
         }
         private void DrawUnit(int _id)
