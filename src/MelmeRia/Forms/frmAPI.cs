@@ -312,12 +312,21 @@ namespace MelmeRia.Forms
 
         private void txtSearch_TextChanged(object sender, EventArgs e)
         {
+            // The row at the binding position can't be made invisible (under Mono not even without a
+            // current cell), so the position moves first to a matching row; with none, it stays shown.
+            BindingManagerBase binding = dataGridView1.BindingContext[dataGridView1.DataSource];
+            List<DataGridViewRow> matching = new List<DataGridViewRow>();
             foreach (DataGridViewRow row in dataGridView1.Rows)
             {
                 var jobName = row.Cells["name"].Value.ToString();
                 var pressName = row.Cells["press_name"].Value.ToString();
-                row.Visible = (jobName.ToUpper().Contains(this.txtSearch.Text.ToUpper()) || pressName.ToUpper().Contains(this.txtSearch.Text.ToUpper()));
+                if (jobName.ToUpper().Contains(this.txtSearch.Text.ToUpper()) || pressName.ToUpper().Contains(this.txtSearch.Text.ToUpper()))
+                    matching.Add(row);
             }
+            if (matching.Count > 0)
+                binding.Position = matching[0].Index;
+            foreach (DataGridViewRow row in dataGridView1.Rows)
+                row.Visible = matching.Contains(row) || row.Index == binding.Position;
         }
 
         private void txtSearch_Enter(object sender, EventArgs e)
