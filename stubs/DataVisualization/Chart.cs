@@ -161,7 +161,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                             RectangleF column = ColumnRectangle(i, series.Points[i].YValues[0]);
                             g.FillRectangle(fill, column);
                             if (series.IsValueShownAsLabel)
-                                g.DrawString(series.FormatValue(series.Points[i].YValues[0]), font, Brushes.Black, column.X + column.Width / 2, column.Top, centre);
+                                g.DrawString(series.FormatValue(series.Points[i].YValues[0]), font, Brushes.Black, column.X + column.Width / 2, Math.Max(column.Top, plot.Top + font.Height), centre);
                         }
                     }
                 }

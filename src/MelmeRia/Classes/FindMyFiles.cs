@@ -44,11 +44,20 @@ namespace MelmeRia.Classes
 
         private void Scan(string _folder, string _pattern, JOBFILE _type, bool _firstPass)
         {
-            // A folder that does not exist yet is skipped until it does.
-            if (_folder == null || !Directory.Exists(_folder))
+            if (_folder == null)
                 return;
+            string[] files;
+            try
+            {
+                files = Directory.GetFiles(_folder, _pattern);
+            }
+            catch (IOException)
+            {
+                // A folder that does not exist (yet, or any more) is skipped until it does.
+                return;
+            }
 
-            foreach (string file in Directory.GetFiles(_folder, _pattern))
+            foreach (string file in files)
             {
                 DateTime written = File.GetLastWriteTimeUtc(file);
                 DateTime known;
