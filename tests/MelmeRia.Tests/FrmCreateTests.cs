@@ -78,11 +78,18 @@ namespace MelmeRia.Tests
         }
 
         [Fact]
-        public void Ductor_WheelStaysWithin0And100()
+        public void CreateScreen_OpensWithTheUnitAndKeysShown_AndTheDuctorWheelStaysWithin0And100()
         {
             frmCreate form = new frmCreate();
             form.Show();
+            IZLoop izloop = Ui.Field<IZLoop>(form, "izloop");
             TextBox ductor = Ui.Field<TextBox>(form, "txtDuctor");
+
+            Assert.Single(izloop.Units);
+            Assert.Equal(8, izloop.Units[0].KeysCount);
+            ductor.Text = "7";
+            Ui.Raise(ductor, "OnMouseLeave", EventArgs.Empty);
+            Assert.Equal(7, izloop.Units[0].Ductor);
 
             ductor.Text = "100";
             Ui.Raise(ductor, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));

@@ -39,6 +39,9 @@ namespace MelmeRia.Forms
             cmbKeysRange.SelectedIndex = 0;
 
             Range = 100;
+            // Setting SelectedIndex raises no SelectionChangeCommitted, so the unit chosen above is
+            // built here.
+            cmbUnits_SelectionChangeCommitted(cmbUnits, EventArgs.Empty);
 
             this.txtDuctor.MouseWheel += new MouseEventHandler(Ductor_MouseWheel);
 
