@@ -152,6 +152,7 @@ namespace MelmeRia.Tests
             Assert.Equal("Alpha report", Ui.Field<Label>(form, "lblJobNameVal").Text);
             Assert.Equal("Bank", Ui.Field<Label>(form, "lblCustomerNameVal").Text);
             Assert.Equal("02:00:00", Ui.Field<Label>(form, "lblProductionTimeVal").Text);
+            Assert.Contains("Production start:        " + DateTime.Now.AddHours(-71).ToString("yyyy-MM-dd"), Ui.Field<ToolTip>(form, "toolTip_TotalTime").GetToolTip(Ui.Field<Label>(form, "lblProductionTimeVal")));
             Assert.Equal("50%", Ui.Field<Label>(form, "lblScoringSolidsVal").Text);
             Assert.Equal("48%", Ui.Field<Button>(form, "btnScoring").Text);
             Assert.True(left.Visible && right.Visible);
