@@ -110,6 +110,8 @@ namespace MelmeRia.Tests
             Ui.Click(Ui.Field<PictureBox>(form, "pct7d"));
             Assert.Equal(new[] { "Beta flyer", "Alpha report" }, Shown(grid));
             Assert.Equal(7, Config.SortIZAPI.selDays);
+            Assert.Equal(new HashSet<string> { "name", "signature_side", "creation_date", "press_name", "TotalTime", "scoringOverall" }, new HashSet<string>(grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name)));
+            Assert.Equal("Date created", grid.Columns["creation_date"].HeaderText);
             Ui.Click(Ui.Field<PictureBox>(form, "pct30d"));
             Assert.Equal(new[] { "Beta flyer", "Alpha report" }, Shown(grid));
             form.Close();

@@ -112,47 +112,7 @@ namespace MelmeRia.Forms
                 dataGridView1.ColumnHeadersDefaultCellStyle.Font = new Font(FontFamily.GenericSansSerif, 12, FontStyle.Bold);
                 dataGridView1.DefaultCellStyle.Font = new Font(FontFamily.GenericSansSerif, 11);
                 
-                // Adjust column headers
-                var lang = "";
-                dataGridView1.Columns["name"].HeaderText = (lang = Lang.GetDesc(Config.Language, "Job name", false)) == null ? "Job Name" : lang;
-                dataGridView1.Columns["signature_side"].HeaderText = (lang = Lang.GetDesc(Config.Language, "Signature - Side", false)) == null ? "Signature - Side" : lang;
-                dataGridView1.Columns["creation_date"].HeaderText = (lang = Lang.GetDesc(Config.Language, "Date created", false)) == null ? "Creation date" : lang;
-                dataGridView1.Columns["press_name"].HeaderText = (lang = Lang.GetDesc(Config.Language, "PressName", false)) == null ? "Press name" : lang;
-                dataGridView1.Columns["TotalTime"].HeaderText = (lang = Lang.GetDesc(Config.Language, "Production time", false)) == null ? "Total time" : lang;
-                dataGridView1.Columns["scoringOverall"].HeaderText = (lang = Lang.GetDesc(Config.Language, "Job score", false)) == null ? "Scoring overall" : lang;
-
-                // Adjust SortMode
-                dataGridView1.Columns["name"].SortMode = DataGridViewColumnSortMode.Automatic;
-                dataGridView1.Columns["signature_side"].SortMode = DataGridViewColumnSortMode.Automatic;
-                dataGridView1.Columns["creation_date"].SortMode = DataGridViewColumnSortMode.Automatic;
-                dataGridView1.Columns["press_name"].SortMode = DataGridViewColumnSortMode.Automatic;
-                dataGridView1.Columns["TotalTime"].SortMode = DataGridViewColumnSortMode.Automatic;
-                dataGridView1.Columns["scoringOverall"].SortMode = DataGridViewColumnSortMode.Automatic;
-
-                // Align right the columns TotalTime & scoringOverall
-                dataGridView1.Columns["TotalTime"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                dataGridView1.Columns["scoringOverall"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-
-                dataGridView1.Columns["ID"].Visible = false;
-                dataGridView1.Columns["sheet_number"].Visible = false;
-                dataGridView1.Columns["sheet_side"].Visible = false;
-                dataGridView1.Columns["targetset"].Visible = false;
-                dataGridView1.Columns["operator_name"].Visible = false;
-                dataGridView1.Columns["operator_comments"].Visible = false;
-                dataGridView1.Columns["customer_name"].Visible = false;
-                dataGridView1.Columns["inks"].Visible = false;
-                dataGridView1.Columns["scoring_sheet"].Visible = false;
-                dataGridView1.Columns["number_of_scans"].Visible = false;
-                dataGridView1.Columns["scans_make_ready"].Visible = false;
-                dataGridView1.Columns["scans_production"].Visible = false;
-                dataGridView1.Columns["last_measurement_date"].Visible = false;
-                dataGridView1.Columns["production_start_date"].Visible = false;
-                dataGridView1.Columns["error"].Visible = false;
-                dataGridView1.Columns["scoring"].Visible = false;
-                dataGridView1.Columns["sheets_counted_make_ready"].Visible = false;
-                dataGridView1.Columns["sheets_counted_production"].Visible = false;
-                dataGridView1.Columns["scoring_success_over"].Visible = false;
-                dataGridView1.Columns["scoring_error_below"].Visible = false;
+                this.AdjustColumns();
 
                 dataGridView1.RowTemplate.Height = 50;
                 dataGridView1.RowTemplate.MinimumHeight = 40;
@@ -163,6 +123,51 @@ namespace MelmeRia.Forms
             {
                 string a = eh.Message;
             }
+        }
+
+        private void AdjustColumns()
+        {
+            // Adjust column headers
+            var lang = "";
+            dataGridView1.Columns["name"].HeaderText = (lang = Lang.GetDesc(Config.Language, "Job name", false)) == null ? "Job Name" : lang;
+            dataGridView1.Columns["signature_side"].HeaderText = (lang = Lang.GetDesc(Config.Language, "Signature - Side", false)) == null ? "Signature - Side" : lang;
+            dataGridView1.Columns["creation_date"].HeaderText = (lang = Lang.GetDesc(Config.Language, "Date created", false)) == null ? "Creation date" : lang;
+            dataGridView1.Columns["press_name"].HeaderText = (lang = Lang.GetDesc(Config.Language, "PressName", false)) == null ? "Press name" : lang;
+            dataGridView1.Columns["TotalTime"].HeaderText = (lang = Lang.GetDesc(Config.Language, "Production time", false)) == null ? "Total time" : lang;
+            dataGridView1.Columns["scoringOverall"].HeaderText = (lang = Lang.GetDesc(Config.Language, "Job score", false)) == null ? "Scoring overall" : lang;
+
+            // Adjust SortMode
+            dataGridView1.Columns["name"].SortMode = DataGridViewColumnSortMode.Automatic;
+            dataGridView1.Columns["signature_side"].SortMode = DataGridViewColumnSortMode.Automatic;
+            dataGridView1.Columns["creation_date"].SortMode = DataGridViewColumnSortMode.Automatic;
+            dataGridView1.Columns["press_name"].SortMode = DataGridViewColumnSortMode.Automatic;
+            dataGridView1.Columns["TotalTime"].SortMode = DataGridViewColumnSortMode.Automatic;
+            dataGridView1.Columns["scoringOverall"].SortMode = DataGridViewColumnSortMode.Automatic;
+
+            // Align right the columns TotalTime & scoringOverall
+            dataGridView1.Columns["TotalTime"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dataGridView1.Columns["scoringOverall"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+
+            dataGridView1.Columns["ID"].Visible = false;
+            dataGridView1.Columns["sheet_number"].Visible = false;
+            dataGridView1.Columns["sheet_side"].Visible = false;
+            dataGridView1.Columns["targetset"].Visible = false;
+            dataGridView1.Columns["operator_name"].Visible = false;
+            dataGridView1.Columns["operator_comments"].Visible = false;
+            dataGridView1.Columns["customer_name"].Visible = false;
+            dataGridView1.Columns["inks"].Visible = false;
+            dataGridView1.Columns["scoring_sheet"].Visible = false;
+            dataGridView1.Columns["number_of_scans"].Visible = false;
+            dataGridView1.Columns["scans_make_ready"].Visible = false;
+            dataGridView1.Columns["scans_production"].Visible = false;
+            dataGridView1.Columns["last_measurement_date"].Visible = false;
+            dataGridView1.Columns["production_start_date"].Visible = false;
+            dataGridView1.Columns["error"].Visible = false;
+            dataGridView1.Columns["scoring"].Visible = false;
+            dataGridView1.Columns["sheets_counted_make_ready"].Visible = false;
+            dataGridView1.Columns["sheets_counted_production"].Visible = false;
+            dataGridView1.Columns["scoring_success_over"].Visible = false;
+            dataGridView1.Columns["scoring_error_below"].Visible = false;
         }
 
         private void SetGridOrder()
@@ -204,6 +209,7 @@ namespace MelmeRia.Forms
             }
 
             dataGridView1.DataSource = new SortableBindingList<JobIZAPI>(currentJobs);
+            this.AdjustColumns();
             this.SetGridOrder();
             dataGridView1.ClearSelection();
         }
