@@ -38,6 +38,7 @@ namespace MelmeRia.Tests
             Config.SortIZAPI.selColName = "creation_date";
             Config.SortIZAPI.sortOrder = ListSortDirection.Descending;
             Config.SortIZAPI.selDays = 0;
+            Config.SortIZAPI.selRowID = -1;
             Config.Language = "EN";
             Lang.LoadLangs(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Lang"));
         }
@@ -73,12 +74,15 @@ namespace MelmeRia.Tests
             Assert.Equal("2 Back", grid.Rows[1].Cells["signature_side"].Value);
             Assert.Contains("/jobs", izapi.Requests.Select(r => r.Path));
 
-            grid.Rows[1].Selected = true;
-            Ui.Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(0, 1));
+            // A click on the first row, the current one, which Mono leaves unselected.
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns["name"].Index, 0, false);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0);
+            Ui.Raise(grid, "OnMouseDown", click);
+            Ui.Raise(grid, "OnMouseUp", click);
 
             Assert.Equal(DialogResult.Yes, form.DialogResult);
-            Assert.Equal(1, Config.SortIZAPI.selRowID);
-            Assert.Equal("Alpha report", ((List<JobIZAPI>)form.Tag)[1].name);
+            Assert.Equal(0, Config.SortIZAPI.selRowID);
+            Assert.Equal("Beta flyer", ((List<JobIZAPI>)form.Tag)[0].name);
         }
 
         [Fact]

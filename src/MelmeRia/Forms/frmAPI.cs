@@ -280,7 +280,7 @@ namespace MelmeRia.Forms
             if (e.RowIndex >= 0)
             {
                 Config.SortIZAPI.selRowID = e.RowIndex;
-                Int32.TryParse(this.dataGridView1.SelectedRows[0].Cells["ID"].Value.ToString(), out int ki);
+                Int32.TryParse(this.dataGridView1.Rows[e.RowIndex].Cells["ID"].Value.ToString(), out int ki);
                 this.selectedItem = e.RowIndex;
 
                 this.currentJobs = ((SortableBindingList<JobIZAPI>)dataGridView1.DataSource).ToList();
