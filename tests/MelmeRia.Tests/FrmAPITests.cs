@@ -57,6 +57,14 @@ namespace MelmeRia.Tests
             return form;
         }
 
+        private static void ClickRow(DataGridView grid, int row)
+        {
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns["name"].Index, row, false);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0);
+            Ui.Raise(grid, "OnMouseDown", click);
+            Ui.Raise(grid, "OnMouseUp", click);
+        }
+
         private static string[] Shown(DataGridView grid)
         {
             return grid.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => ((JobIZAPI)r.DataBoundItem).name).ToArray();
@@ -75,14 +83,28 @@ namespace MelmeRia.Tests
             Assert.Contains("/jobs", izapi.Requests.Select(r => r.Path));
 
             // A click on the first row, the current one, which Mono leaves unselected.
-            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns["name"].Index, 0, false);
-            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0);
-            Ui.Raise(grid, "OnMouseDown", click);
-            Ui.Raise(grid, "OnMouseUp", click);
+            ClickRow(grid, 0);
 
             Assert.Equal(DialogResult.Yes, form.DialogResult);
             Assert.Equal(0, Config.SortIZAPI.selRowID);
             Assert.Equal("Beta flyer", ((List<JobIZAPI>)form.Tag)[0].name);
+        }
+
+        [Fact]
+        public void JobList_HoldsItsJobsEachTimeItComesBackFromTheDetails()
+        {
+            for (int i = 0; i < 2; i++)
+            {
+                frmAPI form = Open(out DataGridView grid);
+                ClickRow(grid, 1);
+                frmDetailedAPI details = new frmDetailedAPI((List<JobIZAPI>)form.Tag, Config.SortIZAPI.selRowID);
+                details.Show();
+                Ui.Click(details);
+                Assert.Equal(DialogResult.Yes, details.DialogResult);
+            }
+
+            Open(out DataGridView third).Close();
+            Assert.Equal(3, izapi.Requests.Count);
         }
 
         [Fact]

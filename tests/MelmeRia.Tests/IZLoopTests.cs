@@ -4,6 +4,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Xml;
 using Xunit;
 
@@ -232,6 +233,22 @@ namespace MelmeRia.Tests
                 Assert.StartsWith("Basic ", couch.Requests[0].Authorization);
                 Assert.Equal("3-9f1c", izloop.Get_Couch_rev(db, "job7"));
                 Assert.Equal("", izloop.Get_Couch_rev(db, "job8"));
+            }
+        }
+
+        [Fact]
+        public void GetCouchRev_AnswersThreeCallsInARowAtOnce()
+        {
+            using (FakeServer couch = new FakeServer())
+            {
+                string db = $"http://127.0.0.1:{couch.Port}/inkzone-jobs";
+                couch.Answers["/inkzone-jobs/job7"] = "{\"_id\":\"job7\",\"_rev\":\"3-9f1c\"}";
+                IZLoop izloop = new IZLoop(null);
+
+                Task<string[]> calls = Task.Run(() => Enumerable.Range(0, 3).Select(i => izloop.Get_Couch_rev(db, "job7")).ToArray());
+
+                Assert.True(calls.Wait(TimeSpan.FromSeconds(10)));
+                Assert.Equal(new[] { "3-9f1c", "3-9f1c", "3-9f1c" }, calls.Result);
             }
         }
     }

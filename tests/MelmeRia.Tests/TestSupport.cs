@@ -109,6 +109,7 @@ namespace MelmeRia.Tests
                 byte[] data = Encoding.UTF8.GetBytes(answer ?? "{\"error\":\"not_found\"}");
                 context.Response.StatusCode = answer == null ? 404 : 200;
                 context.Response.ContentType = "application/json";
+                context.Response.ContentLength64 = data.Length;
                 context.Response.OutputStream.Write(data, 0, data.Length);
                 context.Response.Close();
             }

@@ -144,6 +144,7 @@ namespace MelmeRia.Classes
                 HttpWebResponse httpResponse = (HttpWebResponse)httpWebRequest.GetResponse();
                 StreamReader streamReader = new StreamReader(httpResponse.GetResponseStream());
                 string response = streamReader.ReadToEnd();
+                httpResponse.Close();
 
                 int idx = response.IndexOf("_rev");
                 if (idx > 0)
@@ -283,6 +284,7 @@ namespace MelmeRia.Classes
                 HttpWebResponse httpResponse = (HttpWebResponse)httpWebRequest.GetResponse();
                 StreamReader streamReader = new StreamReader(httpResponse.GetResponseStream());
                 result = streamReader.ReadToEnd();
+                httpResponse.Close();
             }
             catch (Exception ex)
             {
@@ -312,6 +314,7 @@ namespace MelmeRia.Classes
                 HttpWebResponse httpResponse = (HttpWebResponse)httpWebRequest.GetResponse();
                 StreamReader streamReader = new StreamReader(httpResponse.GetResponseStream());
                 result = streamReader.ReadToEnd();
+                httpResponse.Close();
             }
             catch (Exception ex)
             {

@@ -233,6 +233,7 @@ namespace MelmeRia.Forms
                 Stream dataStream = response.GetResponseStream();
                 StreamReader reader = new StreamReader(dataStream);
                 result = reader.ReadToEnd();
+                response.Close();
             }
             catch (Exception eh)
             {
