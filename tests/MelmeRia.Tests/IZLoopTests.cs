@@ -237,7 +237,7 @@ namespace MelmeRia.Tests
         }
 
         [Fact]
-        public void GetCouchRev_AnswersThreeCallsInARowAtOnce()
+        public async Task GetCouchRev_AnswersThreeCallsInARowAtOnce()
         {
             using (FakeServer couch = new FakeServer())
             {
@@ -247,8 +247,8 @@ namespace MelmeRia.Tests
 
                 Task<string[]> calls = Task.Run(() => Enumerable.Range(0, 3).Select(i => izloop.Get_Couch_rev(db, "job7")).ToArray());
 
-                Assert.True(calls.Wait(TimeSpan.FromSeconds(10)));
-                Assert.Equal(new[] { "3-9f1c", "3-9f1c", "3-9f1c" }, calls.Result);
+                Assert.Same(calls, await Task.WhenAny(calls, Task.Delay(TimeSpan.FromSeconds(10))));
+                Assert.Equal(new[] { "3-9f1c", "3-9f1c", "3-9f1c" }, await calls);
             }
         }
     }
