@@ -138,6 +138,15 @@ namespace MelmeRia.Tests
             Assert.Equal(ComboBoxStyle.DropDownList, box.DropDownStyle);
             Assert.Equal(DrawMode.OwnerDrawFixed, box.DrawMode);
 
+            // Shown with its list open, the box paints its items itself.
+            int itemsDrawn = 0;
+            box.DrawItem += (sender, e) => itemsDrawn++;
+            Form form = new Form();
+            form.Controls.Add(box);
+            form.Show();
+            box.DroppedDown = true;
+            Assert.True(Ui.PumpUntil(() => itemsDrawn > 0));
+
             Bitmap canvas = new Bitmap(120, 100);
             using (Graphics g = Graphics.FromImage(canvas))
             using (Font font = new Font(FontFamily.GenericSansSerif, 8))
@@ -149,6 +158,7 @@ namespace MelmeRia.Tests
                 Assert.Contains(Enumerable.Range(0, font.Height).SelectMany(py => Enumerable.Range(0, 60).Select(px => canvas.GetPixel(px, py).ToArgb())), argb => argb == Color.Black.ToArgb());
             }
             Assert.Equal(100, box.ItemHeight);
+            form.Close();
         }
     }
 }

@@ -24,7 +24,8 @@ namespace MelmeRia.Classes
 
 			// Fixed row height: the 75-pixel image sits below one text line, so a font up to 25
 			// pixels tall fits.
-			this.ItemHeight = 100;
+			if (this.ItemHeight != 100)
+				this.ItemHeight = 100;
 
 			// Index is -1 when there is no item to draw.
 			if (this.Items.Count > 0 && e.Index >= 0)
