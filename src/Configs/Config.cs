@@ -155,7 +155,8 @@ namespace MelmeRia.Configs
 
         /// <summary>
         /// Section and key are upper-cased to match how LoadFile stored them. A missing pair is
-        /// added to the table with the default value.
+        /// added to the table with the default value; a pair stored without a value gives the
+        /// default too.
         /// </summary>
         public static string GetSetting(string sectionName, string settingName, string Default)
         {
@@ -166,7 +167,7 @@ namespace MelmeRia.Configs
             string ret = "";
             if (keyPairs.ContainsKey(sectionPair))
             {
-                ret = (string)keyPairs[sectionPair];
+                ret = (string)keyPairs[sectionPair] ?? Default;
             }
             else
             {

@@ -35,6 +35,11 @@ namespace MelmeRia.Tests
             Assert.Equal(3434, Config.IZAPI_Port);
             Assert.Equal("EN", Config.Language);
             Assert.False(Config.LogActive);
+
+            // A key line without '=' gives the default as well.
+            Load("[GENERAL]\nLang\nIZAPI_IPs\n");
+            Assert.Equal("EN", Config.Language);
+            Assert.Equal(new[] { "localhost" }, Config.IZAPI_IPs);
         }
 
         [Fact]
