@@ -146,6 +146,8 @@ namespace MelmeRia.Tests
         [Fact]
         public void SearchText_KeepsTheRowsWhoseJobOrPressNameHoldsIt()
         {
+            // The jobs of press 1 come without a press name.
+            izapi.Answers["/jobs"] = JobsAnswer().Replace("\"press_name\":\"Press 1\"", "\"press_name\":null");
             frmAPI form = Open(out DataGridView grid);
             TextBox search = Ui.Field<TextBox>(form, "txtSearch");
 

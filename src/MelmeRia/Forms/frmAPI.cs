@@ -325,8 +325,8 @@ namespace MelmeRia.Forms
             List<DataGridViewRow> matching = new List<DataGridViewRow>();
             foreach (DataGridViewRow row in dataGridView1.Rows)
             {
-                var jobName = row.Cells["name"].Value.ToString();
-                var pressName = row.Cells["press_name"].Value.ToString();
+                var jobName = Convert.ToString(row.Cells["name"].Value);
+                var pressName = Convert.ToString(row.Cells["press_name"].Value);
                 if (jobName.ToUpper().Contains(this.txtSearch.Text.ToUpper()) || pressName.ToUpper().Contains(this.txtSearch.Text.ToUpper()))
                     matching.Add(row);
             }
