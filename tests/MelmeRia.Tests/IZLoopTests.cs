@@ -124,7 +124,7 @@ namespace MelmeRia.Tests
         [Fact]
         public void SaveInkkeyFile_WritesTheKeysOfEachSideWithThreeDecimals()
         {
-            IZLoop izloop = new IZLoop(null) { JobName = "Job 12" };
+            IZLoop izloop = new IZLoop(null) { JobName = "Smith & Sons \"12\"" };
             izloop.Units.Add(new IZUnit(1, "Cyan", Color.Cyan, 35, new double[] { 12.3456, 100 }));
             izloop.Units.Add(new IZUnit(2, "Dummy", Color.Gray, 0, new double[] { 0, 50 }) { Front = false });
             string file = Path.Combine(Ui.TempFolder(), "Inkkeys.xml");
@@ -133,7 +133,7 @@ namespace MelmeRia.Tests
 
             XmlDocument xml = new XmlDocument();
             xml.Load(file);
-            Assert.Equal("Job 12", xml.DocumentElement.GetAttribute("DescriptiveName"));
+            Assert.Equal("Smith & Sons \"12\"", xml.DocumentElement.GetAttribute("DescriptiveName"));
             XmlNodeList separations = xml.SelectNodes("//*[@Separation]");
             Assert.Equal("Cyan", ((XmlElement)separations[0]).GetAttribute("Separation"));
             Assert.Equal("0.123 1.000", ((XmlElement)separations[0]).GetAttribute("ZoneSettingsX"));

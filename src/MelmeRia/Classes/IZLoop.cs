@@ -1195,8 +1195,8 @@ namespace MelmeRia.Classes
                 }
             }
             str = "<JDF xmlns=\"http://www.CIP4.org/JDFSchema_1_1\" xmlns:mr=\"http://www.man-roland.de\" ID=\"n0001\" Type=\"ProcessGroup\" Category=\"Printing\" Types=\"InkZoneCalculation ConventionalPrinting\" JobID=\"#JobID#\" Status=\"Waiting\" Version=\"1.2\" ICSVersions=\"MISCPS_L1-1.0\" DescriptiveName=\"#DescriptiveName#\">\n<ResourcePool>\n<InkZoneProfile ID=\"r0013\" Class=\"Parameter\" Status=\"Available\" PartIDKeys=\"SignatureName SheetName Side Separation\" DescriptiveName=\"Schieberwerte von DI\" ZoneWidth=\"85.03937\" mr:Type=\"Slider\">\n<InkZoneProfile SignatureName=\"SIG1\">\n#InkZoneProfile#\n</InkZoneProfile>\n</InkZoneProfile>\n<Preview ID=\"r0012.2\" Class=\"Parameter\" Status=\"Available\" PartIDKeys=\"SignatureName SheetName Side\" PreviewFileType=\"PNG\" DescriptiveName=\"png-Files for preview\" PreviewUsage=\"Viewable\">\n<Preview SignatureName=\"SIG1\">\n<Preview SheetName=\"S1\">\n<Preview Side=\"Front\" URL=\"default.png\"/>\n</Preview>\n</Preview>\n</Preview>\n</ResourcePool>\n</JDF>";
-            str = str.Replace("#JobID#", JobName);
-            str = str.Replace("#DescriptiveName#", JobName);
+            str = str.Replace("#JobID#", System.Security.SecurityElement.Escape(JobName));
+            str = str.Replace("#DescriptiveName#", System.Security.SecurityElement.Escape(JobName));
             str = str.Replace("#InkZoneProfile#", xml.InnerXml);
             str = str.Replace(" InkSweep", " mr:InkSweep");
             SaveFile(_path, str);
