@@ -40,6 +40,7 @@ namespace MelmeRia.Tests
 <InkZoneProfile Separation=""Yellow"" ZoneSettingsX=""1 0.45"" mr:InkSweep=""20""/>
 </InkZoneProfile>
 </InkZoneProfile></InkZoneProfile></InkZoneProfile>
+<PrintCondition><PrintCondition Side=""Front""><PrintCondition Separation=""Cyan"" MeasuredDensity=""0.3""/></PrintCondition></PrintCondition>
 </ResourcePool></JDF>";
 
         /// <summary>
@@ -85,7 +86,7 @@ namespace MelmeRia.Tests
             Assert.Equal(new double[] { 25, 25, 50, 50, 75, 75 }, JobFiles.Keys(izloop.Units[3]));
             Assert.Equal(Color.FromArgb(0, 153, 219).ToArgb(), izloop.Units[0].color.ToArgb());
             Assert.Equal(new double[] { 50, 60 }, izloop.Units[0].Densities.Select(d => Math.Round(d, 6)));
-            Assert.Equal(2, izloop.Units[0].Measurments.Length);
+            Assert.Equal(new double[] { 40, 50 }, izloop.Units[0].Measurments.Select(d => Math.Round(d, 6)));
             Assert.Equal(new double[] { 30 }, izloop.Units[3].Densities.Select(d => Math.Round(d, 6)));
             Assert.Equal(new double[] { 20 }, izloop.Units[3].Measurments.Select(d => Math.Round(d, 6)));
         }
@@ -107,6 +108,7 @@ namespace MelmeRia.Tests
             Assert.Equal(0, izloop.Perfector);
             Assert.Equal(Color.FromArgb(0, 153, 219).ToArgb(), izloop.Units[0].color.ToArgb());
             Assert.Equal(Color.Yellow, izloop.Units[1].color);
+            Assert.Equal(new double[] { 30 }, izloop.Units[0].Measurments.Select(d => Math.Round(d, 6)));
         }
 
         [Fact]

@@ -666,7 +666,7 @@ namespace MelmeRia.Classes
                                     {
                                         keyval = 0.995;
                                     }
-                                    keyval *= 1000;
+                                    keyval *= 100;
                                     doublepoints[j] = keyval;
                                 }
                                 unit.Measurments = doublepoints;
@@ -930,7 +930,7 @@ namespace MelmeRia.Classes
                                     {
                                         keyval = 0.995;
                                     }
-                                    keyval *= 1000;
+                                    keyval *= 100;
                                     doublepoints[j] = keyval;
                                 }
                                 unit.Measurments = doublepoints;
