@@ -208,8 +208,10 @@ namespace Configs
                 {
                     DateTime ddnow = DateTime.Now; 
                     DateTime ddFile;
-                    // The first eight characters are read as year, month and day.
-                    DateTime.TryParse(string.Format("{0}/{1}/{2}",strFileName.Substring(0, 4), strFileName.Substring(4, 2), strFileName.Substring(6, 2)),out ddFile);
+                    // The first eight characters are read as year, month and day; a name that
+                    // doesn't start with a date is skipped.
+                    if (!DateTime.TryParse(string.Format("{0}/{1}/{2}",strFileName.Substring(0, 4), strFileName.Substring(4, 2), strFileName.Substring(6, 2)),out ddFile))
+                        continue;
 
                     int iDaysDiff = (ddnow - ddFile).Days;
                     // The whole-day difference must be greater than the argument. With 10, a file

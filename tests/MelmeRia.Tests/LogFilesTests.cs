@@ -95,10 +95,11 @@ namespace MelmeRia.Tests
             File.WriteAllText(Path.Combine(folder, Day(3) + "_log.html"), "log");
             File.WriteAllText(Path.Combine(folder, Day(5) + "_data.txt"), "log");
             File.WriteAllText(Path.Combine(folder, Day(1) + "_log.html"), "log");
+            File.WriteAllText(Path.Combine(folder, "settings.ini"), "kept");
 
             HtmlLog.DeleteAllLogs(2);
 
-            Assert.Equal(new[] { Day(1) + "_log.html" }, Directory.GetFiles(folder).Select(Path.GetFileName));
+            Assert.Equal(new[] { Day(1) + "_log.html", "settings.ini" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n));
         }
     }
 }
