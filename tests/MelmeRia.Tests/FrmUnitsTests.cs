@@ -99,6 +99,7 @@ namespace MelmeRia.Tests
             form.Show();
             PictureBox tick = Ui.Field<PictureBox>(form, "pctOK");
             Assert.False(tick.Visible);
+            Control oldChart = Ui.Field<TableLayoutPanel>(form, "tablePanelUnits").GetControlFromPosition(1, 0);
 
             izloop.JobName = "Next job";
             izloop.Units.RemoveAt(2);
@@ -106,6 +107,7 @@ namespace MelmeRia.Tests
 
             Assert.True(Ui.PumpUntil(() => Ui.Field<Label>(form, "lblJobName").Text == "Next job" && tick.Visible));
             Assert.Empty(Ui.Field<TableLayoutPanel>(form, "tablePanelUnits").Controls.OfType<Splitter>());
+            Assert.True(oldChart.IsDisposed);
             Thread.Sleep(4000);
             Assert.True(Ui.PumpUntil(() => !tick.Visible));
             form.Close();

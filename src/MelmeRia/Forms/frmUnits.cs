@@ -58,7 +58,9 @@ namespace MelmeRia.Forms
             if (izloop == null)
                 return;
             // Rows, styles and the control list are cleared first so NewJobFile can rebuild the
-            // table for a new job.
+            // table for a new job; the old controls are disposed, which takes them out of it.
+            while (tablePanelUnits.Controls.Count > 0)
+                tablePanelUnits.Controls[0].Dispose();
             tablePanelUnits.Controls.Clear();
             tablePanelUnits.RowStyles.Clear();
             tablePanelUnits.RowCount = izloop.Units.Count;//FW 1.0.1.5 dummycolors ignored
