@@ -45,7 +45,7 @@ namespace MelmeRia.Tests
             Assert.Equal(new double[] { 25, 125 }, chart.Series[0].Points.Select(p => System.Math.Round(p.YValues[0], 6)));
 
             Control ductor = table.GetControlFromPosition(2, 0);
-            Assert.Equal(22, ductor.Controls[0].Tag);
+            Assert.Equal(45, ductor.Controls[0].Tag);
             Assert.Equal("22.5", ductor.Controls[1].Controls["lblDuctor"].Text);
         }
 

@@ -155,9 +155,9 @@ namespace MelmeRia.Forms
             Panel panelDuctorBar = new Panel();
             panelDuctorBar.Dock = DockStyle.Left;
             panelDuctorBar.Width = 40;
-            // The tag is the ductor in percent of the bar. For example, Ductor 50 with
-            // MaxRangeDuctor 100 gives 50. PaintDuctorBar unboxes it as an int.
-            panelDuctorBar.Tag = (int)(unit.Ductor * (Config.MaxRangeDuctor / 100.0));
+            // The tag is the ductor in percent of the bar, as the unit holds it; only the label
+            // below is scaled by MaxRangeDuctor. PaintDuctorBar unboxes it as an int.
+            panelDuctorBar.Tag = unit.Ductor;
             panelDuctorBar.Paint += PaintDuctorBar;
 
             panelDuctor.Controls.Add(panelDuctorBar);
