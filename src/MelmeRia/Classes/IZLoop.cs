@@ -998,9 +998,9 @@ namespace MelmeRia.Classes
         private void FillRGBFromCurrentKeys(string _path)
         {
             XmlDocument xml = new XmlDocument();
-            xml.LoadXml(File.ReadAllText(_path).Trim());
             try
             {
+                xml.LoadXml(File.ReadAllText(_path).Trim());
                 XmlNodeList elemList = xml.DocumentElement.GetElementsByTagName("InkZoneProfile");
                 XmlNode frontcolors = null;
                 XmlNode backcolors = null;
