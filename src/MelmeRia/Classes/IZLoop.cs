@@ -114,6 +114,7 @@ namespace MelmeRia.Classes
                 {
                     res = reader.ReadToEnd();
                 }
+                result = res;
             }
             catch (Exception ex)
             {
