@@ -39,12 +39,12 @@ namespace MelmeRia
                         string temp = f + "sil";
                         File.Copy(f, temp, true);
                         var json = File.ReadAllText(temp);
+                        File.Delete(temp);
                         newLang.Keys = JObject.Parse(json);
                         // A file whose JSON fails to parse throws first, so its language is never
                         // added.
                         newLang.ID = id;
                         langs.Add(newLang);
-                        File.Delete(temp);
                     }
                     catch
                     {
