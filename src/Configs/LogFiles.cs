@@ -46,8 +46,9 @@ namespace Configs
             string strContent, dirName, color;
 
             strContent = DateTime.Now.ToLocalTime().ToString("yyyy-MM-dd HH:mm:ss # ");
-            // The bytes are written as dash-separated hex, so { 0x0A, 0xFF } becomes "0A-FF".
-            strContent =  strContent + BitConverter.ToString(_cmd);
+            // The first _size bytes are written as dash-separated hex, so { 0x0A, 0xFF } becomes
+            // "0A-FF".
+            strContent =  strContent + BitConverter.ToString(_cmd, 0, _size);
 
             dirName = m_strLogPath + "/" + 
                       DateTime.Now.ToLocalTime().ToString("yyyyMMdd") + 
