@@ -67,22 +67,22 @@ namespace MelmeRia.Classes
 		{
 			double _result = 0;
 			// An index at or past the end yields 0 instead of throwing.
-			if (_index < Keys.Count)
+			lock (oLock)
 			{
-				lock (oLock)
+				if (_index < Keys.Count)
 					_result = Keys[_index];
 			}
 			return _result;
 		}
 		public void SetKey(int _index, double _value)
 		{
-			if (_index >= Keys.Count) return;
 			// Written as negations so NaN, which fails every comparison, is rejected too; the
 			// accepted range is 0 to 100 inclusive, and other values are ignored silently.
 			if (!(_value >= 0)) return;
 			if (!(_value <= 100)) return;
 			lock (oLock)
-				Keys[_index] = _value;
+				if (_index < Keys.Count)
+					Keys[_index] = _value;
 		}
 		/// <summary>
 		/// Getters return copies, so changing a returned array does not change the unit; setters
@@ -94,18 +94,18 @@ namespace MelmeRia.Classes
 		public bool GetSelect(int _index)
 		{
 			bool _result = false;
-			if (_index < Select.Count)
+			lock (oLock)
 			{
-				lock (oLock)
+				if (_index < Select.Count)
 					_result = Select[_index];
 			}
 			return _result;
 		}
 		public void SetSelect(int _index, bool _value)
 		{
-			if (_index < Select.Count)
+			lock (oLock)
 			{
-				lock (oLock)
+				if (_index < Select.Count)
 					Select[_index] = _value;
 			}
 		}
