@@ -32,8 +32,9 @@ namespace MelmeRia.Classes
 			{
 				DropDownItem item = (DropDownItem)this.Items[e.Index]; 
 
-				e.Graphics.DrawString(item.Value.ToUpper(), e.Font, new SolidBrush(e.ForeColor),
-					e.Bounds.Left + 2, e.Bounds.Top);
+				using (SolidBrush brush = new SolidBrush(e.ForeColor))
+					e.Graphics.DrawString(item.Value.ToUpper(), e.Font, brush,
+						e.Bounds.Left + 2, e.Bounds.Top);
 
 				if (item.Img != null)
 					e.Graphics.DrawImage(item.Img, e.Bounds.Left, e.Bounds.Top + e.Font.Height);
