@@ -204,7 +204,8 @@ namespace MelmeRia.Forms
 
             if (!mpb.isFront && mpb.unitID -1 == Perfector)
             {
-                e.Graphics.DrawLine(new Pen(Brushes.Red, 4), 0, 0, 0, mpb.Height);
+                using (Pen pen = new Pen(Brushes.Red, 4))
+                    e.Graphics.DrawLine(pen, 0, 0, 0, mpb.Height);
             }
 
             // triangle
@@ -215,21 +216,26 @@ namespace MelmeRia.Forms
             points.Add(new Point(mpb.Width - 20, 50));
             points.Add(new Point(mpb.Width/2, 20));
 
-            e.Graphics.FillPolygon(new SolidBrush(mpb.unitColor), points.ToArray());
+            using (SolidBrush brush = new SolidBrush(mpb.unitColor))
+                e.Graphics.FillPolygon(brush, points.ToArray());
 
             // number 
-            Font segoeBold28 = new Font(new FontFamily("Verdana"), 28f, FontStyle.Bold);
+            Font segoeBold28 = new Font("Verdana", 28f, FontStyle.Bold);
             StringFormat format = new StringFormat();
             format.LineAlignment = StringAlignment.Center;
             format.Alignment = StringAlignment.Center;
             e.Graphics.DrawString(mpb.unitID.ToString(), segoeBold28, Brushes.White, mpb.ClientRectangle, format);
 
             // name
-            Font segoeBold9 = new Font(new FontFamily("Verdana"), 8f, FontStyle.Regular);
+            Font segoeBold9 = new Font("Verdana", 8f, FontStyle.Regular);
             StringFormat format1 = new StringFormat();
             format1.LineAlignment = StringAlignment.Near;
             format1.Alignment = StringAlignment.Near;
             e.Graphics.DrawString($"{(mpb.unitName.ToUpper() == "DUMMYCOLOR"?"Dummy":mpb.unitName)}\n{(mpb.isFront?"F":"B")}", segoeBold9, Brushes.White, new PointF(22, mpb.Height *2 /3));
+            segoeBold28.Dispose();
+            format.Dispose();
+            segoeBold9.Dispose();
+            format1.Dispose();
 
         } // -- Unit_Paint
 
