@@ -129,8 +129,10 @@ namespace MelmeRia.Forms
         public void DrawUnits()
         {
             //
-            // clear screen
+            // clear screen (disposing a control takes it out of the table)
             //
+            while (tablePanelUnits.Controls.Count > 0)
+                tablePanelUnits.Controls[0].Dispose();
             tablePanelUnits.Controls.Clear();
 
             int unitsCount = int.Parse(cmbUnits.Text);
