@@ -33,8 +33,8 @@ namespace MelmeRia.Forms
             this.refreshDatagGridView += RefreshDataGridView;
             this.InitList();
 
-            Thread plow = new Thread(Thread_FillFromCounch);
-            plow.Start();
+            Thread fillThread = new Thread(Thread_FillFromIZAPI);
+            fillThread.Start();
         }
 
         public void RefreshDataGridView(object sender, EventArgs e)
@@ -75,12 +75,12 @@ namespace MelmeRia.Forms
             }    
         }
 
-        private void Thread_FillFromCounch()
+        private void Thread_FillFromIZAPI()
         {
             List<String> IPs = new List<string>(Config.IZAPI_IPs);
             foreach (string ip in IPs)
             {
-                var jsonResult = Get_Couch_content(ip, Config.IZAPI_Port);
+                var jsonResult = Get_IZAPI_content(ip, Config.IZAPI_Port);
                 try
                 {
                     IZAPI izApi = JsonConvert.DeserializeObject<IZAPI>(jsonResult);
@@ -94,9 +94,8 @@ namespace MelmeRia.Forms
                         this.refreshDatagGridView(izApi.jobs, EventArgs.Empty);
                     }
                 }
-                catch (Exception eh)
+                catch (Exception)
                 {
-                    string a = eh.Message;
                 }
             }
         }
@@ -119,9 +118,8 @@ namespace MelmeRia.Forms
 
                 this.SetGridOrder();
             }
-            catch (Exception eh)
+            catch (Exception)
             {
-                string a = eh.Message;
             }
         }
 
@@ -197,9 +195,9 @@ namespace MelmeRia.Forms
             {
                 try
                 {
-                    var ki = (DateTime)item.creation_date;
+                    var created = (DateTime)item.creation_date;
 
-                    if ((DateTime.Now - ki).Days <= _days)
+                    if ((DateTime.Now - created).Days <= _days)
                     {
                         currentJobs.Add(item);
                     }
@@ -214,12 +212,11 @@ namespace MelmeRia.Forms
             dataGridView1.ClearSelection();
         }
 
-        public string Get_Couch_content(string _IP, int _port)
+        public string Get_IZAPI_content(string _IP, int _port)
         {
             string result = "";
             try
             {
-                var httpResult = string.Empty;
                 var request = (HttpWebRequest)WebRequest.Create(string.Format("http://{0}:{1}/jobs", _IP, _port));
                 request.Method = "GET";
                 request.ContentType = "application/json";
@@ -235,9 +232,8 @@ namespace MelmeRia.Forms
                 result = reader.ReadToEnd();
                 response.Close();
             }
-            catch (Exception eh)
+            catch (Exception)
             {
-                string a = eh.Message;
             }
             return result;
         }
@@ -281,7 +277,6 @@ namespace MelmeRia.Forms
             if (e.RowIndex >= 0)
             {
                 Config.SortIZAPI.selRowID = e.RowIndex;
-                Int32.TryParse(this.dataGridView1.Rows[e.RowIndex].Cells["ID"].Value.ToString(), out int ki);
                 this.selectedItem = e.RowIndex;
 
                 this.currentJobs = ((SortableBindingList<JobIZAPI>)dataGridView1.DataSource).ToList();
