@@ -277,7 +277,7 @@ namespace MelmeRia.Forms
         /// </summary>
         public void NewJobFile()
         {
-            Thread t = new Thread(showThickOK);
+            Thread t = new Thread(showTickOK);
             t.Start();
 
             if(tablePanelUnits.InvokeRequired)
@@ -293,16 +293,16 @@ namespace MelmeRia.Forms
             tablePanelUnits.Visible = true;
         }
 
-        private void showThickOK()
+        private void showTickOK()
         {
-            VisibleThickOK(true);
+            VisibleTickOK(true);
             Thread.Sleep(5000);
-            VisibleThickOK(false);
+            VisibleTickOK(false);
         }
         /// <summary>
         /// Called from the tick thread, so the change goes through BeginInvoke.
         /// </summary>
-        private void VisibleThickOK(bool visible)
+        private void VisibleTickOK(bool visible)
         {
             if(pctOK.InvokeRequired)
             {
