@@ -149,7 +149,7 @@ namespace MelmeRia.Forms
             this.cmbKeysRange.Name = "cmbKeysRange";
             this.cmbKeysRange.Size = new System.Drawing.Size(52, 23);
             this.cmbKeysRange.TabIndex = 5;
-            this.cmbKeysRange.SelectionChangeCommitted += new System.EventHandler(this.cmdKeysRange_SelectionChangeCommitted);
+            this.cmbKeysRange.SelectionChangeCommitted += new System.EventHandler(this.cmbKeysRange_SelectionChangeCommitted);
             // 
             // label3
             // 

@@ -105,11 +105,11 @@ namespace MelmeRia.Forms
 
         } // -- cmbKeys_SelectionChangeCommitted
 
-        private void cmdKeysRange_SelectionChangeCommitted(object sender, EventArgs e)
+        private void cmbKeysRange_SelectionChangeCommitted(object sender, EventArgs e)
         {
             Range = int.Parse(cmbKeysRange.Text);
             this.chartLoop.ChartAreas[0].AxisY.Maximum = Range;
-        } // -- cmdKeysRange_SelectionChangeCommitted
+        } // -- cmbKeysRange_SelectionChangeCommitted
 
         private void cmbPerfector_SelectionChangeCommitted(object sender, EventArgs e)
         {
@@ -147,7 +147,6 @@ namespace MelmeRia.Forms
             {
                 if (u.Front == true)
                 {
-                    int index = u.ID;
                     DrawUnit(u.ID, u.Name, u.color, u.Front);
                 }
                 else
@@ -222,22 +221,18 @@ namespace MelmeRia.Forms
                 e.Graphics.FillPolygon(brush, points.ToArray());
 
             // number 
-            Font segoeBold28 = new Font("Verdana", 28f, FontStyle.Bold);
+            Font numberFont = new Font("Verdana", 28f, FontStyle.Bold);
             StringFormat format = new StringFormat();
             format.LineAlignment = StringAlignment.Center;
             format.Alignment = StringAlignment.Center;
-            e.Graphics.DrawString(mpb.unitID.ToString(), segoeBold28, Brushes.White, mpb.ClientRectangle, format);
+            e.Graphics.DrawString(mpb.unitID.ToString(), numberFont, Brushes.White, mpb.ClientRectangle, format);
 
             // name
-            Font segoeBold9 = new Font("Verdana", 8f, FontStyle.Regular);
-            StringFormat format1 = new StringFormat();
-            format1.LineAlignment = StringAlignment.Near;
-            format1.Alignment = StringAlignment.Near;
-            e.Graphics.DrawString($"{(mpb.unitName.ToUpper() == "DUMMYCOLOR"?"Dummy":mpb.unitName)}\n{(mpb.isFront?"F":"B")}", segoeBold9, Brushes.White, new PointF(22, mpb.Height *2 /3));
-            segoeBold28.Dispose();
+            Font nameFont = new Font("Verdana", 8f, FontStyle.Regular);
+            e.Graphics.DrawString($"{(mpb.unitName.ToUpper() == "DUMMYCOLOR"?"Dummy":mpb.unitName)}\n{(mpb.isFront?"F":"B")}", nameFont, Brushes.White, new PointF(22, mpb.Height *2 /3));
+            numberFont.Dispose();
             format.Dispose();
-            segoeBold9.Dispose();
-            format1.Dispose();
+            nameFont.Dispose();
 
         } // -- Unit_Paint
 
