@@ -10,7 +10,7 @@ namespace MelmeRia.Configs
     class Constants
     {
         public string strIZAPIIP = "localhost";
-        public int strIZAPIPort = 3434;
+        public int iIZAPIPort = 3434;
         public string strLang = "";
         public bool bLogActive = false;
 
@@ -46,7 +46,7 @@ namespace MelmeRia.Configs
         private static string m_strOutputPath;
         private static string m_strSyncPath;
         private static string m_strIZAPI_IPs;
-        private static int m_strIZAPI_Port;
+        private static int m_iIZAPI_Port;
         private static double m_dMaxRangeKeys;
         private static double m_dMaxRangeDuctor;
         private static bool m_bLogActive;
@@ -65,7 +65,7 @@ namespace MelmeRia.Configs
             m_strCfgPathFile = "";
             m_strLang = "";
             m_strIZAPI_IPs = m_const.strIZAPIIP;
-            m_strIZAPI_Port = m_const.strIZAPIPort;
+            m_iIZAPI_Port = m_const.iIZAPIPort;
             m_bLogActive = false;
         }
 
@@ -231,9 +231,9 @@ namespace MelmeRia.Configs
         static private void LoadItems()
         {
             m_strIZAPI_IPs = GetSetting(m_const.GENERAL, m_const.IZAPIIP, m_const.strIZAPIIP);
-            m_strIZAPI_Port = GetSetting(m_const.GENERAL, m_const.IZAPIPORT, m_const.strIZAPIPort);
+            m_iIZAPI_Port = GetSetting(m_const.GENERAL, m_const.IZAPIPORT, m_const.iIZAPIPort);
             // A non-positive port, including an unparsable one, falls back to the default port.
-            if (m_strIZAPI_Port <= 0) m_strIZAPI_Port = m_const.strIZAPIPort;
+            if (m_iIZAPI_Port <= 0) m_iIZAPI_Port = m_const.iIZAPIPort;
             m_strLang = GetSetting(m_const.GENERAL, m_const.LANGUAGE, m_const.strLang);
             // An empty or blank language setting becomes "EN".
             if (m_strLang.Trim() == string.Empty) m_strLang = "EN";
@@ -250,11 +250,10 @@ namespace MelmeRia.Configs
         /// </summary>
         public static void SaveFile()
         {
-            ArrayList arrFilePriterMachine = new ArrayList();
             string strFileContents = "";
             strFileContents = "[" + m_const.GENERAL + "]" + "\r\n";
             strFileContents = strFileContents + m_const.IZAPIIP + "=" + m_strIZAPI_IPs + "\r\n";
-            strFileContents = strFileContents + m_const.IZAPIPORT + "=" + m_strIZAPI_Port.ToString() + "\r\n";
+            strFileContents = strFileContents + m_const.IZAPIPORT + "=" + m_iIZAPI_Port.ToString() + "\r\n";
             strFileContents = strFileContents + m_const.LANGUAGE + "=" + m_strLang + "\r\n";
             strFileContents = strFileContents + m_const.LOGACTIVE + "=" + (m_bLogActive ?"1":"0") + "\r\n";
 
@@ -366,12 +365,12 @@ namespace MelmeRia.Configs
         {
             get
             {
-                return m_strIZAPI_Port;
+                return m_iIZAPI_Port;
             }
             set
             {
-                m_strIZAPI_Port = value;
-                AddSetting(m_const.GENERAL, m_const.IZAPIPORT, m_strIZAPI_Port.ToString());
+                m_iIZAPI_Port = value;
+                AddSetting(m_const.GENERAL, m_const.IZAPIPORT, m_iIZAPI_Port.ToString());
             }
         }
 
