@@ -97,9 +97,7 @@ namespace MelmeRia.Classes
                 encoded = "Basic " + encoded;
                 httpWebRequest.Headers.Add("AUTHORIZATION", encoded);
 
-                string payload = _json;
-
-                var data = System.Text.Encoding.UTF8.GetBytes(payload);
+                var data = System.Text.Encoding.UTF8.GetBytes(_json);
 
 
                 httpWebRequest.ContentLength = data.Length;
@@ -108,13 +106,10 @@ namespace MelmeRia.Classes
 
                 HttpWebResponse httpResponse = (HttpWebResponse)httpWebRequest.GetResponse();
 
-                var stream1 = httpResponse.GetResponseStream();
-                string res = string.Empty;
-                using (var reader = new System.IO.StreamReader(stream1))
+                using (var reader = new System.IO.StreamReader(httpResponse.GetResponseStream()))
                 {
-                    res = reader.ReadToEnd();
+                    result = reader.ReadToEnd();
                 }
-                result = res;
             }
             catch (Exception ex)
             {
@@ -437,11 +432,11 @@ namespace MelmeRia.Classes
                     return;
                 }
 
-                LogFiles.SaveLogFile($"{"nf"}1", (int)LogFiles.LOGTYPE.CRYPTO);
+                LogFiles.SaveLogFile("nf1", (int)LogFiles.LOGTYPE.CRYPTO);
 
                 if (FileComplete(_path) == true)
                 {
-                    LogFiles.SaveLogFile($"{"nf"}2", (int)LogFiles.LOGTYPE.CRYPTO);
+                    LogFiles.SaveLogFile("nf2", (int)LogFiles.LOGTYPE.CRYPTO);
                     switch (_type)
                     {
                         case (int)FindMyFiles.JOBFILE.CURRENTJOB:
@@ -462,7 +457,7 @@ namespace MelmeRia.Classes
             }
             catch (Exception ex)
             {
-                LogFiles.SaveLogFile($"{"nf"}- {ex.Message}", (int)LogFiles.LOGTYPE.CRYPTO);
+                LogFiles.SaveLogFile($"nf- {ex.Message}", (int)LogFiles.LOGTYPE.CRYPTO);
             }
         }
 
@@ -1067,7 +1062,6 @@ namespace MelmeRia.Classes
         {
             _rgb = _rgb.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
             Color out_color;
-            out_color = new System.Drawing.Color();
             out_color = System.Drawing.Color.Orange;
 
             try
