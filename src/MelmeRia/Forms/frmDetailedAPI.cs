@@ -335,7 +335,7 @@ namespace MelmeRia.Forms
             try
             {
                 // -- N of Scans
-                lblNumberScanVal.Text = (string)jobs[_id].number_of_scans.ToString();
+                lblNumberScanVal.Text = jobs[_id].number_of_scans.ToString();
             }
             catch { }
 
