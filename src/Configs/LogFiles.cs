@@ -43,14 +43,14 @@ namespace Configs
             if (!Config.LogActive)
                 return;
 
-            string strContent, dirName, color;
+            string strContent, filePath, color;
 
             strContent = DateTime.Now.ToLocalTime().ToString("yyyy-MM-dd HH:mm:ss # ");
             // The first _size bytes are written as dash-separated hex, so { 0x0A, 0xFF } becomes
             // "0A-FF".
             strContent =  strContent + BitConverter.ToString(_cmd, 0, _size);
 
-            dirName = m_strLogPath + "/" + 
+            filePath = m_strLogPath + "/" + 
                       DateTime.Now.ToLocalTime().ToString("yyyyMMdd") + 
                       "_log.html";
 
@@ -68,7 +68,7 @@ namespace Configs
             strContent = "<span style='color:" + color + "'>" + strContent + "</span>";
             strContent = strContent + "</BR>";
 
-            WriteFile(dirName, strContent);
+            WriteFile(filePath, strContent);
         }
 
         /// <summary>
@@ -81,12 +81,12 @@ namespace Configs
             if (!Config.LogActive)
                 return;
 
-            string strContent, dirName, color;
+            string strContent, filePath, color;
 
             strContent = DateTime.Now.ToLocalTime().ToString("yyyy-MM-dd HH:mm:ss ");
             strContent = strContent + _message;
 
-            dirName = m_strLogPath + "/" + 
+            filePath = m_strLogPath + "/" + 
                       DateTime.Now.ToLocalTime().ToString("yyyyMMdd") + 
                       "_log.html";
             switch (_color)
@@ -101,7 +101,7 @@ namespace Configs
             strContent = "<span style='color:" + color + "'>" + strContent + "</span>";
             strContent = strContent + "</BR>";
    
-            WriteFile(dirName, strContent);
+            WriteFile(filePath, strContent);
         }
 
         /// <summary>
@@ -137,19 +137,19 @@ namespace Configs
         /// </summary>
         public static void CreatNewLogFile()
         {
-            string dirName, dirNameOld;
+            string filePath, filePathOld;
 
-            dirName = m_strLogPath + "/" + 
+            filePath = m_strLogPath + "/" + 
                       DateTime.Now.ToLocalTime().ToString("yyyyMMdd") + 
                       "_log.html";
-            dirNameOld = m_strLogPath + "/" + 
+            filePathOld = m_strLogPath + "/" + 
                       DateTime.Now.ToLocalTime().ToString("yyyyMMdd_HHmmss") + 
                       "_log.html";
 
-            if (System.IO.File.Exists(dirName))
+            if (System.IO.File.Exists(filePath))
             {
-                System.IO.File.Move(dirName, dirNameOld);
-                System.IO.File.Delete(dirName);
+                System.IO.File.Move(filePath, filePathOld);
+                System.IO.File.Delete(filePath);
             }
 
             //
